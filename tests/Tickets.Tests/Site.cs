@@ -4,6 +4,9 @@ using System.Net.Http;
 using Npgsql;
 using Xunit;
 
+// The tests count rows in one shared database.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tickets.Tests
 {
     // The running site (./start.sh) and its database, with a name that no earlier run has used.
