@@ -1,7 +1,9 @@
 using System.Web;
 using System.Web.Mvc;
+using System.Web.Routing;
 using System.Web.WebPages;
 using RazorGenerator.Mvc;
+using Tickets.Areas.Admin.Controllers;
 
 namespace ASP
 {
@@ -10,6 +12,8 @@ namespace ASP
         protected void Application_Start()
         {
             AreaRegistration.RegisterAllAreas();
+            RouteTable.Routes.MapRoute("Root", "", new { controller = "Home", action = "Login" },
+                new[] { typeof(HomeController).Namespace }).DataTokens["area"] = "Admin";
 
             var engine = new PrecompiledMvcEngine(typeof(global_asax).Assembly);
             ViewEngines.Engines.Insert(0, engine);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
 using Npgsql;
@@ -54,6 +55,17 @@ namespace Tickets.Tests
             var response = Http.GetAsync(path).Result;
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
             return response.Content.ReadAsStringAsync().Result;
+        }
+
+        // Posts a form, following a redirect; answers the final page and its address.
+        public (string Page, string Path) Post(string path, params string[] namesAndValues)
+        {
+            var fields = new Dictionary<string, string>();
+            for (var i = 0; i < namesAndValues.Length; i += 2)
+                fields[namesAndValues[i]] = namesAndValues[i + 1];
+            var response = Http.PostAsync(path, new FormUrlEncodedContent(fields)).Result;
+            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            return (response.Content.ReadAsStringAsync().Result, response.RequestMessage.RequestUri.AbsolutePath);
         }
     }
 }

@@ -39,6 +39,19 @@ GROUP BY s.status_id, s.type ORDER BY s.status_id";
             return View();
         }
 
+        public ActionResult Dashboard()
+        {
+            return View(Db.Query(StatusCountSql).Tables[0]);
+        }
+
+        public ActionResult AdminViewTicket(int? ticketid)
+        {
+            var ticket = Db.Query(TicketSql + " WHERE t.ticket_id = @ticketid", ("ticketid", ticketid)).Tables[0];
+            if (ticket.Rows.Count == 0)
+                return HttpNotFound();
+            return View(ticket.Rows[0]);
+        }
+
         public ActionResult AllUserTickets()
         {
             return Tables(TicketSql + ";" + StatusCountSql);
