@@ -36,9 +36,9 @@ namespace Tickets.Tests
             return Sql("INSERT INTO groups (name) VALUES (@p0) RETURNING group_id", name);
         }
 
-        public int User(string name, int groupId, string password = "secret")
+        public int User(string name, int groupId)
         {
-            var userId = Sql("INSERT INTO users (user_name, password) VALUES (@p0, crypt(@p1, gen_salt('bf'))) RETURNING user_id", name, password);
+            var userId = Sql("INSERT INTO users (user_name, password) VALUES (@p0, crypt('secret', gen_salt('bf'))) RETURNING user_id", name);
             Sql("INSERT INTO group_users VALUES (@p0, @p1)", groupId, userId);
             return userId;
         }
