@@ -558,17 +558,17 @@ WriteLiteral("\', { days : days,filtertype:filtertype },\r\n                func
 "</th><th>Group</th><th>Assignee</th></tr></thead><tbody>\";\r\n            for (var i =" +
 " 0; i < json.length; i++) {\r\n\r\n                var row = \"\";\r\n                row" +
 " = \"<tr onclick=\'viewticket(this);\' ticket=\'\" + json[i].ticket_id + \"\' requester=\'" +
-"\" + json[i].Requester + \"\' assignee=\'\" + json[i].Assignee + \"\'>\";\r\n\r\n            " +
+"\" + htmlencode(json[i].Requester) + \"\' assignee=\'\" + htmlencode(json[i].Assignee) + \"\'>\";\r\n\r\n            " +
 "    var last_status = \"\";\r\n                if (json[i].last_status == \"2\") {\r\n   " +
 "                 last_status = \'<span class=\"ticket_type open\">O</span>\';\r\n        " +
 "        }\r\n                else if (json[i].last_status == \"3\") {\r\n                " +
 "    last_status = \'<span class=\"ticket_type open\">P</span>\';\r\n                }\r\n\r" +
 "\n\r\n                row += \"<td>\" + last_status + \"</td>\";\r\n                row +=" +
 " \"<td Searchable=\'1\'>#\" + json[i].ticket_id + \"</td>\";\r\n                row += \"<td" +
-" Searchable=\'1\'>\" + json[i].subject + \"</td>\";\r\n                row += \"<td>\" + json" +
-"[i].Requester + \"</td>\";\r\n                row += \"<td>\" + json[i].Requested + \"</td>" +
-"\";\r\n                row += \"<td>\" + json[i].Group + \"</td>\";\r\n                row " +
-"+= \"<td>\" + json[i].Assignee + \"</td>\";\r\n\r\n                row += \"</tr>\";\r\n       " +
+" Searchable=\'1\'>\" + htmlencode(json[i].subject) + \"</td>\";\r\n                row += \"<td>\" + htmlencode(json" +
+"[i].Requester) + \"</td>\";\r\n                row += \"<td>\" + json[i].Requested + \"</td>" +
+"\";\r\n                row += \"<td>\" + htmlencode(json[i].Group) + \"</td>\";\r\n                row " +
+"+= \"<td>\" + htmlencode(json[i].Assignee) + \"</td>\";\r\n\r\n                row += \"</tr>\";\r\n       " +
 "         table += row;\r\n\r\n            }\r\n\r\n            table += \"</tbody>\";\r\n  " +
 "          table += \"</table>\";\r\n            $(\"#divdata\").html(table);\r\n        " +
 "    $(\"#divtktcount\").html(json.length + \" tickets\");\r\n\r\n            var table = $" +
@@ -576,7 +576,9 @@ WriteLiteral("\', { days : days,filtertype:filtertype },\r\n                func
 "aging\": false,\r\n                searching: false,\r\n                //\"ordering\": fa" +
 "lse,\r\n                \'info\': false,\r\n                \'order\': [[1, \"desc\"]],\r\n   " +
 "             \"oLanguage\": {\r\n                    \"sEmptyTable\": \"No ticket avilabl" +
-"e\"\r\n                }\r\n            });\r\n        }\r\n\r\n\r\n        function viewtick" +
+"e\"\r\n                }\r\n            });\r\n        }\r\n\r\n\r\n        function htmlencode(text) {\r\n" +
+"            return String(text).replace(/&/g, \"&amp;\").replace(/</g, \"&lt;\").replace(/>/g, \"&gt;\")" +
+"\r\n                .replace(/\"/g, \"&quot;\").replace(/\'/g, \"&#39;\");\r\n        }\r\n\r\n\r\n        function viewtick" +
 "et(sender) {\r\n\r\n             var ticketid = $(sender).attr(\"ticket\");\r\n            " +
 " var uid = $(sender).attr(\"assignee\");\r\n\r\n             window.location.href = \'");
 
