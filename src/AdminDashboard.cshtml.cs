@@ -359,7 +359,7 @@ WriteLiteral(" type=\"text/javascript\"");
 
 WriteLiteral(">\r\n        $(function () {\r\n\r\n\r\n            $(\'#jstree\').jstree({\r\n                " +
 "\"core\": {\r\n                    \"themes\": {\r\n                        \"icons\": fal" +
-"se,\r\n                        \"variant\": \"large\"\r\n                    },\r\n           " +
+"se,\r\n                        \"variant\": \"large\"\r\n                    },\r\n                    \"force_text\": true,\r\n           " +
 "         \"data\": ");
 
             

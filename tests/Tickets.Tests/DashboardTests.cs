@@ -22,7 +22,8 @@ namespace Tickets.Tests
         [Fact]
         public void DashboardShowsTheGroupTreeAndCarriesItsParameters()
         {
-            var groupId = _site.Group(_site.Name);
+            var groupName = _site.Name + " </script>";
+            var groupId = _site.Group(groupName);
             var ann = _site.User(_site.Name + "ann", groupId);
             var ben = _site.User(_site.Name + "ben", groupId);
             _site.Ticket("a", groupId, ann, 2);
@@ -35,7 +36,8 @@ namespace Tickets.Tests
             var tree = JArray.Parse(Regex.Match(page, "\"data\": (\\[.*\\]),").Groups[1].Value);
             string Text(string id, string parent) =>
                 (string)tree.Single(node => (string)node["id"] == id && (string)node["parent"] == parent)["text"];
-            Assert.Equal(_site.Name, Text(groupId.ToString(), "#"));
+            Assert.DoesNotContain(groupName, page);
+            Assert.Equal(groupName, Text(groupId.ToString(), "#"));
             Assert.Equal(_site.Name + "ann", Text(ann + "|$|" + groupId, groupId.ToString()));
             Assert.Equal("Open (2)", Text(ann + "|$|" + groupId + "|$|2", ann + "|$|" + groupId));
             Assert.Equal("Pending (1)", Text(ann + "|$|" + groupId + "|$|3", ann + "|$|" + groupId));

@@ -31,7 +31,8 @@ GROUP BY s.status_id, s.type ORDER BY s.status_id";
 
         public ActionResult AdminDashboard(int type = 0, int status = 0, int days = 0, string filtertype = "")
         {
-            ViewBag.Json = JsonConvert.SerializeObject(Db.Query(TreeSql).Tables[0]);
+            ViewBag.Json = JsonConvert.SerializeObject(Db.Query(TreeSql).Tables[0],
+                new JsonSerializerSettings { StringEscapeHandling = StringEscapeHandling.EscapeHtml });
             ViewBag.Type = type;
             ViewBag.Status = status;
             ViewBag.Days = days;
